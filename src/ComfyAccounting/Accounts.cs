@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace ComfyAccounting
+{
+    public class Accounts : Form
+    {
+        public Accounts()
+        {
+            Name = "Accounts";
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace ComfyAccounting
+{
+    public class Reports : Form
+    {
+        public Reports()
+        {
+            Name = "Reports";
+        }
+    }
+}
