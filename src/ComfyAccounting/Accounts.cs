@@ -168,7 +168,7 @@ namespace ComfyAccounting
             ComboBox type = dialog.addField(RM.GetString("type"), new ComboBox());
             ComboBox parent = dialog.addField(RM.GetString("group"), new ComboBox());
             TextBox balance = dialog.addField(RM.GetString("openBalance"), new TextBox());
-            TextBox number = dialog.addField(RM.GetString("account"), new TextBox());
+            TextBox number = dialog.addField(RM.GetString("number"), new TextBox());
             TextBox comment = dialog.addField(RM.GetString("comment"), new TextBox());
 
             type.DropDownStyle = ComboBoxStyle.DropDownList;

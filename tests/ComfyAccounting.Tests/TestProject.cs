@@ -33,6 +33,27 @@ namespace ComfyAccounting.Tests
         }
 
         /// <summary>
+        /// A new project with the bank "City Bank", its account "Current" (opening balance
+        /// 1,250.50) and the cash account "Wallet" (-20), added through the Accounts view.
+        /// </summary>
+        public static void createWithAccounts()
+        {
+            create();
+            Accounts accounts = new Accounts();
+            accounts.saveAccount(null, "City Bank", 1, null, "", "", "");
+            accounts.saveAccount(null, "Current", 2, accountId("City Bank"), "1,250.50", "", "");
+            accounts.saveAccount(null, "Wallet", 4, null, "-20", "", "");
+            accounts.Dispose();
+        }
+
+        public static long accountId(string name)
+        {
+            accountingDataSet ds = new accountingDataSet();
+            new accountingDataSetTableAdapters.accountTableAdapter().Fill(ds.account);
+            return (long)ds.account.Select("accName = '" + name + "'")[0]["accId"];
+        }
+
+        /// <summary>
         /// Runs action and closes each message box it shows, as a user who reads it would; returns
         /// how many were shown.
         /// </summary>

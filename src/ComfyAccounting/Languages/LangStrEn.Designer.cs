@@ -1456,6 +1456,12 @@ namespace ComfyAccounting.Languages {
             }
         }
         
+        internal static string number {
+            get {
+                return ResourceManager.GetString("number", resourceCulture);
+            }
+        }
+        
         internal static string ok {
             get {
                 return ResourceManager.GetString("ok", resourceCulture);
