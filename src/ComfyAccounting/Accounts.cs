@@ -199,11 +199,12 @@ namespace ComfyAccounting
                 comment.Text = row["accComment"].ToString();
             }
 
-            while (dialog.ShowDialog(this) == DialogResult.OK)
+            dialog.FormClosing += delegate(object sender, FormClosingEventArgs e)
             {
-                if (saveAccount(row, name.Text, type.SelectedIndex + 1, parent.SelectedValue, balance.Text, number.Text, comment.Text))
-                    break;
-            }
+                if (dialog.DialogResult == DialogResult.OK)
+                    e.Cancel = !saveAccount(row, name.Text, type.SelectedIndex + 1, parent.SelectedValue, balance.Text, number.Text, comment.Text);
+            };
+            dialog.ShowDialog(this);
         }
 
         /// <summary>

@@ -159,11 +159,12 @@ namespace ComfyAccounting
                 email.Text = row["contactEmail"].ToString();
             }
 
-            while (dialog.ShowDialog(this) == DialogResult.OK)
+            dialog.FormClosing += delegate(object sender, FormClosingEventArgs e)
             {
-                if (saveContact(row, name.Text, address.Text, phone.Text, email.Text))
-                    break;
-            }
+                if (dialog.DialogResult == DialogResult.OK)
+                    e.Cancel = !saveContact(row, name.Text, address.Text, phone.Text, email.Text);
+            };
+            dialog.ShowDialog(this);
         }
 
         /// <summary>

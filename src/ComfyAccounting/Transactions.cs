@@ -250,15 +250,16 @@ namespace ComfyAccounting
                 comment.Text = row["transComment"].ToString();
             }
 
-            while (dialog.ShowDialog(this) == DialogResult.OK)
+            dialog.FormClosing += delegate(object sender, FormClosingEventArgs e)
             {
+                if (dialog.DialogResult != DialogResult.OK) return;
                 // Only a sub-category (a child node) can take a transaction.
                 TreeNode node = category.SelectedNode;
                 object selectedCatId = node == null || node.Parent == null ? null : ((DataRow)node.Tag)["accId"];
-                if (saveTransaction(row, type.SelectedIndex + 1, date.Value.Date, number.Text, amount.Text, comment.Text,
-                    (long?)selectedId(payer), (long?)selectedId(recipient), (long?)selectedCatId))
-                    break;
-            }
+                e.Cancel = !saveTransaction(row, type.SelectedIndex + 1, date.Value.Date, number.Text, amount.Text, comment.Text,
+                    (long?)selectedId(payer), (long?)selectedId(recipient), (long?)selectedCatId);
+            };
+            dialog.ShowDialog(this);
         }
 
         private static long? nullable(object value)
