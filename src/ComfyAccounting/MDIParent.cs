@@ -945,6 +945,7 @@ namespace ComfyAccounting
             // For example "<assembly name> - <varValue> - Accounts". The last part is the child's
             // Name, not the tag passed in.
             Text = assemblyName.Name+" - "+ds.config[0].varValue+" - "+this.ActiveMdiChild.Name;
+            disableSearchButton();
         }
 
         private void setConfig()

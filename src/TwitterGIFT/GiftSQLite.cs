@@ -35,12 +35,19 @@ namespace TwitterGIFT
         }
 
         /// <summary>
-        /// The shared command is disposed before its connection is closed.
+        /// The shared command is disposed before its connection is closed. At exit the connection
+        /// may have been finalized first, and then it is closed already.
         /// </summary>
         ~GiftSQLite()
         {
             Cmd.Dispose();
-            Conn.Close();
+            try
+            {
+                Conn.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+            }
         }
 
         private void ConnectDB()
@@ -79,7 +86,7 @@ namespace TwitterGIFT
         }
         private void CreateTables()
         {
-            ExecuteNonQuerySQL("CREATE TABLE tablename (field1 integer primary key, ...)");
+            ExecuteNonQuerySQL("CREATE TABLE tablename (field1 integer primary key)");
         }
         private int getRowCount(String tablename)
         {
