@@ -85,7 +85,7 @@ namespace ComfyAccounting
         {
             InitializeComponent();
             Assembly assembly = Assembly.GetExecutingAssembly();
-            Text = "About " + Application.ProductName;
+            Text = new System.Resources.ResourceManager(new Classes.LanguageSwitcher().getLanguagePath(Properties.Settings.Default.language), typeof(AboutBox2).Assembly).GetString("about").Replace("&", "");
             labelProductName.Text = Application.ProductName;
             labelVersion.Text = "Version " + assembly.GetName().Version;
             labelCopyright.Text = ((AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyCopyrightAttribute))).Copyright;

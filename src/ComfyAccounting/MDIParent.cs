@@ -788,7 +788,9 @@ namespace ComfyAccounting
             reportsWindowToolStripMenuItem.Image = Resources.statistics.ToBitmap();
             contactsWindowToolStripMenuItem.Image = Resources.contacts.ToBitmap();
 
-            // Restores the bounds saved in MDIParent_FormClosing.
+            // Restores the bounds saved in MDIParent_FormClosing. Mono centres the window after Load
+            // unless its start position is manual.
+            StartPosition = FormStartPosition.Manual;
             Location = Settings.Default.formLocation;
             Size = Settings.Default.formSize;
             

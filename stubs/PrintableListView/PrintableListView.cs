@@ -28,11 +28,40 @@ namespace PrintableListView
                 printDocument.Print();
         }
 
+        /// <summary>
+        /// Draws the pages as images at 100 dots per inch, the unit of printing; Mono's own
+        /// preview asks for an installed printer first.
+        /// </summary>
         public void PrintPreview()
         {
-            PrintPreviewDialog dialog = new PrintPreviewDialog();
-            dialog.Document = printDocument;
-            dialog.ShowDialog(this);
+            Form preview = new Form();
+            preview.Text = "Print Preview";
+            preview.Size = new Size(900, 700);
+            preview.StartPosition = FormStartPosition.CenterParent;
+            FlowLayoutPanel pages = new FlowLayoutPanel();
+            pages.Dock = DockStyle.Fill;
+            pages.AutoScroll = true;
+            pages.BackColor = Color.Gray;
+            preview.Controls.Add(pages);
+
+            nextRow = 0;
+            bool more = true;
+            while (more)
+            {
+                Bitmap page = new Bitmap(850, 1100);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+                    printPage(this, e);
+                    more = e.HasMorePages;
+                }
+                PictureBox picture = new PictureBox();
+                picture.Image = page;
+                picture.Size = page.Size;
+                pages.Controls.Add(picture);
+            }
+            preview.ShowDialog(this);
         }
 
         public void PageSetup()
