@@ -1,35 +1,23 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Resources;
 using System.Windows.Forms;
 using ComfyAccounting.Classes;
-using ComfyAccounting.Properties;
 
 namespace ComfyAccounting
 {
     /// <summary>
     /// The account groups on the left and their accounts, with Add, Edit and Delete.
     /// </summary>
-    public class Accounts : Form
+    public class Accounts : ItemsView
     {
         #region Windows Form Designer generated code
 
         private TreeView treeView1;
-        internal PrintableListView.PrintableListView listView1;
-        private FlowLayoutPanel flowLayoutPanel1;
-        private Button button1;
-        private Button button2;
-        private Button button3;
 
         private void InitializeComponent()
         {
             this.treeView1 = new TreeView();
-            this.listView1 = new PrintableListView.PrintableListView();
-            this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.button1 = new Button();
-            this.button2 = new Button();
-            this.button3 = new Button();
             this.SuspendLayout();
             //
             // treeView1
@@ -40,71 +28,23 @@ namespace ComfyAccounting
             this.treeView1.Width = 180;
             this.treeView1.AfterSelect += new TreeViewEventHandler(this.treeView1_AfterSelect);
             //
-            // listView1
-            //
-            this.listView1.Dock = DockStyle.Fill;
-            this.listView1.FullRowSelect = true;
-            this.listView1.HideSelection = false;
-            this.listView1.MultiSelect = false;
-            this.listView1.Name = "listView1";
-            this.listView1.View = View.Details;
-            this.listView1.DoubleClick += new EventHandler(this.button2_Click);
-            //
-            // flowLayoutPanel1
-            //
-            this.flowLayoutPanel1.AutoSize = true;
-            this.flowLayoutPanel1.Controls.Add(this.button1);
-            this.flowLayoutPanel1.Controls.Add(this.button2);
-            this.flowLayoutPanel1.Controls.Add(this.button3);
-            this.flowLayoutPanel1.Dock = DockStyle.Top;
-            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            //
-            // button1
-            //
-            this.button1.AutoSize = true;
-            this.button1.Name = "button1";
-            this.button1.Click += new EventHandler(this.button1_Click);
-            //
-            // button2
-            //
-            this.button2.AutoSize = true;
-            this.button2.Name = "button2";
-            this.button2.Click += new EventHandler(this.button2_Click);
-            //
-            // button3
-            //
-            this.button3.AutoSize = true;
-            this.button3.Name = "button3";
-            this.button3.Click += new EventHandler(this.button3_Click);
-            //
             // Accounts
             //
-            this.ClientSize = new Size(800, 500);
-            this.Controls.Add(this.listView1);
             this.Controls.Add(this.treeView1);
-            this.Controls.Add(this.flowLayoutPanel1);
             this.Name = "Accounts";
             this.ResumeLayout(false);
-            this.PerformLayout();
         }
 
         #endregion
 
-        private ResourceManager RM = new ResourceManager(new LanguageSwitcher().getLanguagePath(Settings.Default.language), typeof(Accounts).Assembly);
-        private AdminConfig admin = new AdminConfig();
         private ListViewTools tools = new ListViewTools();
         private accountingDataSet ds = new accountingDataSet();
         private accountingDataSetTableAdapters.accountTableAdapter ata = new accountingDataSetTableAdapters.accountTableAdapter();
 
-        public Accounts()
+        public Accounts() : base("selectMsg1", "deleteMsg1", "deleteDialogTitle1")
         {
             InitializeComponent();
             BackColor = admin.colorPage1;
-            listView1.Font = new Font(admin.fontName, admin.fontSize);
-            listView1.ForeColor = admin.fontColor;
-            button1.Text = RM.GetString("add").Replace("&", "");
-            button2.Text = RM.GetString("edit").Replace("&", "");
-            button3.Text = RM.GetString("delete").Replace("&", "");
 
             treeView1.Nodes.Add(new TreeNode(RM.GetString("allAccounts")) { Tag = "all" });
             treeView1.Nodes.Add(new TreeNode(RM.GetString("banks")) { Tag = 1 });
@@ -132,36 +72,12 @@ namespace ComfyAccounting
             tools.displayAccountsList(listView1, treeView1.SelectedNode == null ? "all" : treeView1.SelectedNode.Tag);
         }
 
-        private void button1_Click(object sender, EventArgs e)
-        {
-            editAccount(null);
-        }
-
-        private void button2_Click(object sender, EventArgs e)
-        {
-            if (listView1.SelectedItems.Count == 0)
-                MessageBox.Show(this, RM.GetString("alertEditAccount"), RM.GetString("selectItemDialogTitle"));
-            else
-                editAccount((DataRow)listView1.SelectedItems[0].Tag);
-        }
-
-        private void button3_Click(object sender, EventArgs e)
-        {
-            if (listView1.SelectedItems.Count == 0)
-            {
-                MessageBox.Show(this, RM.GetString("selectMsg1"), RM.GetString("selectItemDialogTitle"));
-                return;
-            }
-            if (MessageBox.Show(this, RM.GetString("deleteMsg1"), RM.GetString("deleteDialogTitle1"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                deleteAccount((DataRow)listView1.SelectedItems[0].Tag);
-        }
-
         /// <summary>
         /// The account dialog: name, type, parent (for the types that have one), opening balance,
         /// account number and comment. It stays open until the values are saved or it is
         /// cancelled.
         /// </summary>
-        private void editAccount(DataRow row)
+        internal override void editRow(DataRow row)
         {
             ItemDialog dialog = new ItemDialog(RM.GetString(row == null ? "addAccount" : "editAccount"));
             TextBox name = dialog.addField(RM.GetString("accountName"), new TextBox());
@@ -250,7 +166,7 @@ namespace ComfyAccounting
             return true;
         }
 
-        internal void deleteAccount(DataRow row)
+        internal override void deleteRow(DataRow row)
         {
             row.Delete();
             ata.Update(ds.account);

@@ -2,100 +2,25 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
-using System.Resources;
 using System.Windows.Forms;
 using ComfyAccounting.Classes;
-using ComfyAccounting.Properties;
 
 namespace ComfyAccounting
 {
     /// <summary>
     /// All payments, receipts and transfers by date, with Add, Edit and Delete.
     /// </summary>
-    public class Transactions : Form
+    public class Transactions : ItemsView
     {
-        #region Windows Form Designer generated code
-
-        internal PrintableListView.PrintableListView listView1;
-        private FlowLayoutPanel flowLayoutPanel1;
-        private Button button1;
-        private Button button2;
-        private Button button3;
-
-        private void InitializeComponent()
-        {
-            this.listView1 = new PrintableListView.PrintableListView();
-            this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.button1 = new Button();
-            this.button2 = new Button();
-            this.button3 = new Button();
-            this.SuspendLayout();
-            //
-            // listView1
-            //
-            this.listView1.Dock = DockStyle.Fill;
-            this.listView1.FullRowSelect = true;
-            this.listView1.HideSelection = false;
-            this.listView1.MultiSelect = false;
-            this.listView1.Name = "listView1";
-            this.listView1.View = View.Details;
-            this.listView1.DoubleClick += new EventHandler(this.button2_Click);
-            //
-            // flowLayoutPanel1
-            //
-            this.flowLayoutPanel1.AutoSize = true;
-            this.flowLayoutPanel1.Controls.Add(this.button1);
-            this.flowLayoutPanel1.Controls.Add(this.button2);
-            this.flowLayoutPanel1.Controls.Add(this.button3);
-            this.flowLayoutPanel1.Dock = DockStyle.Top;
-            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            //
-            // button1
-            //
-            this.button1.AutoSize = true;
-            this.button1.Name = "button1";
-            this.button1.Click += new EventHandler(this.button1_Click);
-            //
-            // button2
-            //
-            this.button2.AutoSize = true;
-            this.button2.Name = "button2";
-            this.button2.Click += new EventHandler(this.button2_Click);
-            //
-            // button3
-            //
-            this.button3.AutoSize = true;
-            this.button3.Name = "button3";
-            this.button3.Click += new EventHandler(this.button3_Click);
-            //
-            // Transactions
-            //
-            this.ClientSize = new Size(800, 500);
-            this.Controls.Add(this.listView1);
-            this.Controls.Add(this.flowLayoutPanel1);
-            this.Name = "Transactions";
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        #endregion
-
-        private ResourceManager RM = new ResourceManager(new LanguageSwitcher().getLanguagePath(Settings.Default.language), typeof(Transactions).Assembly);
-        private AdminConfig admin = new AdminConfig();
         private ListViewTools tools = new ListViewTools();
         private accountingDataSet ds = new accountingDataSet();
         private accountingDataSetTableAdapters.accountTableAdapter ata = new accountingDataSetTableAdapters.accountTableAdapter();
         private accountingDataSetTableAdapters.transactionsTableAdapter tta = new accountingDataSetTableAdapters.transactionsTableAdapter();
 
-        public Transactions()
+        public Transactions() : base("selectMsg", "deleteMsg2", "deleteDialogTitle2")
         {
-            InitializeComponent();
+            Name = "Transactions";
             BackColor = admin.colorPage2;
-            listView1.Font = new Font(admin.fontName, admin.fontSize);
-            listView1.ForeColor = admin.fontColor;
-            button1.Text = RM.GetString("add").Replace("&", "");
-            button2.Text = RM.GetString("edit").Replace("&", "");
-            button3.Text = RM.GetString("delete").Replace("&", "");
             listView1.Columns.Add(RM.GetString("date"), 90);
             listView1.Columns.Add(RM.GetString("number"), 70);
             listView1.Columns.Add(RM.GetString("type"), 80);
@@ -145,30 +70,6 @@ namespace ComfyAccounting
             admin.setRowsColorListView(listView1);
         }
 
-        private void button1_Click(object sender, EventArgs e)
-        {
-            editTransaction(null);
-        }
-
-        private void button2_Click(object sender, EventArgs e)
-        {
-            if (listView1.SelectedItems.Count == 0)
-                MessageBox.Show(this, RM.GetString("alertEdit"), RM.GetString("selectItemDialogTitle"));
-            else
-                editTransaction((DataRow)listView1.SelectedItems[0].Tag);
-        }
-
-        private void button3_Click(object sender, EventArgs e)
-        {
-            if (listView1.SelectedItems.Count == 0)
-            {
-                MessageBox.Show(this, RM.GetString("selectMsg"), RM.GetString("selectItemDialogTitle"));
-                return;
-            }
-            if (MessageBox.Show(this, RM.GetString("deleteMsg2"), RM.GetString("deleteDialogTitle2"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                deleteTransaction((DataRow)listView1.SelectedItems[0].Tag);
-        }
-
         /// <summary>
         /// A list of the bank accounts and cash accounts, the row of the given account selected.
         /// </summary>
@@ -199,7 +100,7 @@ namespace ComfyAccounting
         /// enters, the sub-category of a payment or receipt, the receiving account of a transfer,
         /// and a comment. It stays open until the values are saved or it is cancelled.
         /// </summary>
-        private void editTransaction(DataRow row)
+        internal override void editRow(DataRow row)
         {
             ItemDialog dialog = new ItemDialog(RM.GetString(row == null ? "addTransaction" : "editTransaction"));
             ComboBox type = dialog.addField(RM.GetString("type"), new ComboBox());
@@ -307,7 +208,7 @@ namespace ComfyAccounting
             return true;
         }
 
-        internal void deleteTransaction(DataRow row)
+        internal override void deleteRow(DataRow row)
         {
             tta.Delete((long)row["transId"], (DateTime)row["transDate"], row["transNumber"] as string, (long)row["transType"], (decimal)row["transAmount"],
                 row["transComment"] as string, (long)row["payerId"], nullable(row["accNumber"]), nullable(row["recipientId"]), nullable(row["catId"]));

@@ -30,7 +30,7 @@ namespace ComfyAccounting.Tests
             Assert.Equal("20.00", wallet.SubItems[3].Text);
             Assert.Equal(System.Drawing.Color.Red, wallet.SubItems[3].ForeColor);
 
-            view.deleteAccount((DataRow)wallet.Tag);
+            view.deleteRow((DataRow)wallet.Tag);
             Assert.Empty(groupItems(view.listView1, 3));
             view.Dispose();
 

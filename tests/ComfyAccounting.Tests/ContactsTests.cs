@@ -19,7 +19,7 @@ namespace ComfyAccounting.Tests
 
             Assert.True(view.saveContact((DataRow)view.listView1.Items[1].Tag, "Zoe Baker", "2 High St", "555-1234", "zoe@example.org"));
             Assert.Equal("2 High St", view.listView1.Items[1].SubItems[1].Text);
-            view.deleteContact((DataRow)view.listView1.Items[0].Tag);
+            view.deleteRow((DataRow)view.listView1.Items[0].Tag);
 
             bool saved = true;
             Assert.Equal(1, TestProject.closingMessageBoxes(delegate { saved = view.saveContact(null, "  ", "x", "", ""); }));

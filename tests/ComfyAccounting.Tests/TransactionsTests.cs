@@ -31,7 +31,7 @@ namespace ComfyAccounting.Tests
             Assert.True(view.saveTransaction(payment, 1, new DateTime(2026, 12, 3), "7", "50", "Food", wallet, null, TestProject.accountId("Groceries")));
             Assert.Equal(new[] { "03/12/2026", "7", "Payment", "Wallet", "Groceries", "50.00", "Food" }, cells(view.listView1.Items[1]));
 
-            view.deleteTransaction((DataRow)view.listView1.Items[0].Tag);
+            view.deleteRow((DataRow)view.listView1.Items[0].Tag);
             view.Dispose();
             view = new Transactions();
             Assert.Equal(new[] { "Payment", "Transfer" }, view.listView1.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
