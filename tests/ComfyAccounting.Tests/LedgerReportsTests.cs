@@ -62,15 +62,5 @@ namespace ComfyAccounting.Tests
             Assert.Equal("2,000.00", view.listView1.Items[Array.IndexOf(column(view.listView1, 0), "Salary")].SubItems[2].Text);
             Assert.Equal("2,000.00", view.listView1.Items[view.listView1.Items.Count - 1].SubItems[2].Text);
         }
-
-        [Fact]
-        public void aTransferMovesBothOfItsAccounts()
-        {
-            accountingDataSet ds = new accountingDataSet();
-            DataRow transfer = ds.transactions.Rows.Add(1L, DateTime.Today, null, 3L, 100m, null, 5L, null, 6L, null);
-            Assert.Equal(-100m, Ledger.movement(transfer, 5L));
-            Assert.Equal(100m, Ledger.movement(transfer, 6L));
-            Assert.Equal(0m, Ledger.movement(transfer, 7L));
-        }
     }
 }

@@ -20,7 +20,7 @@ namespace ComfyAccounting.Tests
             new configTableAdapter().Fill(ds.config);
             new accountTableAdapter().Fill(ds.account);
 
-            Assert.Equal("Data Source=" + path, Settings.Default.accountingDBConnectionString);
+            Assert.Equal(path, ProjectManager.projectPath());
             Assert.Equal(Path.GetFileNameWithoutExtension(path), ds.config[0].varValue);
             DataRow food = ds.account.Select("accName = 'Food'")[0];
             Assert.Equal(7, food["accTypeId"]);
@@ -36,11 +36,11 @@ namespace ComfyAccounting.Tests
         public void savedCopyBecomesCurrentAndMissingRecentFileLeavesTheList()
         {
             string first = TestProject.create();
-            string copy = Path.Combine(Path.GetDirectoryName(first), "Copy.db");
+            string copy = Path.Combine(Path.GetDirectoryName(first), "Smith; Jones.db");
             ProjectManager pm = new ProjectManager();
 
             pm.copyProject(copy);
-            Assert.Equal("Data Source=" + copy, Settings.Default.accountingDBConnectionString);
+            Assert.Equal(copy, ProjectManager.projectPath());
             Assert.Equal(copy, Settings.Default.ResentProjects[0]);
             Assert.Equal(first, Settings.Default.ResentProjects[1]);
             accountingDataSet ds = new accountingDataSet();
@@ -48,7 +48,7 @@ namespace ComfyAccounting.Tests
             Assert.Equal("Home books", ds.config[0].varValue);
 
             Assert.True(pm.openRecentProject(null, first, null));
-            Assert.Equal("Data Source=" + first, Settings.Default.accountingDBConnectionString);
+            Assert.Equal(first, ProjectManager.projectPath());
             Assert.Equal(first, Settings.Default.ResentProjects[0]);
             Assert.Equal(1, Settings.Default.ResentProjects.Cast<string>().Count(p => p == first));
 
@@ -58,7 +58,7 @@ namespace ComfyAccounting.Tests
             Assert.False(opened);
             Assert.Equal(1, messages);
             Assert.DoesNotContain(copy, Settings.Default.ResentProjects.Cast<string>());
-            Assert.Equal("Data Source=" + first, Settings.Default.accountingDBConnectionString);
+            Assert.Equal(first, ProjectManager.projectPath());
         }
 
         [Fact]

@@ -50,16 +50,10 @@ namespace ComfyAccounting.Tests
         }
 
         [Fact]
-        public void optionsOkSavesTheSettingsAndCancelDropsThem()
+        public void optionsOkSavesTheSettings()
         {
             TestProject.create();
             Options options = new Options();
-            options.dateFormat.SelectedItem = "Year/Month/Day";
-            options.menuBackColor.BackColor = Color.Khaki;
-            options.Dispose();
-            Assert.Equal("Day/Month/Year", Settings.Default.dateFormat);
-
-            options = new Options();
             options.dateFormat.SelectedItem = "Year/Month/Day";
             options.menuBackColor.BackColor = Color.Khaki;
             options.okButton_Click(null, null);

@@ -25,6 +25,13 @@ namespace ComfyAccounting.Classes
             return new SQLiteConnectionStringBuilder(Settings.Default.accountingDBConnectionString).DataSource ?? "";
         }
 
+        private static string connectionString(string path)
+        {
+            SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder();
+            builder.DataSource = path;
+            return builder.ConnectionString;
+        }
+
         public bool createProject(Form owner)
         {
             SaveFileDialog dialog = new SaveFileDialog();
@@ -44,7 +51,7 @@ namespace ComfyAccounting.Classes
         {
             string directory = AppDomain.CurrentDomain.BaseDirectory;
             if (File.Exists(path)) File.Delete(path);
-            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + path))
+            using (SQLiteConnection connection = new SQLiteConnection(connectionString(path)))
             {
                 connection.Open();
                 SQLiteCommand command = connection.CreateCommand();
@@ -114,7 +121,7 @@ namespace ComfyAccounting.Classes
         /// </summary>
         private void switchProject(string path)
         {
-            Settings.Default.accountingDBConnectionString = "Data Source=" + path;
+            Settings.Default.accountingDBConnectionString = connectionString(path);
             StringCollection recent = Settings.Default.ResentProjects;
             recent.Remove(path);
             recent.Insert(0, path);
