@@ -44,5 +44,15 @@ namespace ComfyAccounting
             InitializeComponent();
             label1.Text = Application.ProductName + "\n" + Application.ProductVersion;
         }
+
+        /// <summary>
+        /// Paints the splash and lets its pending window messages run, so that Mono maps and draws
+        /// it before the caller sleeps.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            Application.DoEvents();
+        }
     }
 }
