@@ -17,15 +17,42 @@ namespace PrintableListView
         public PrintableListView()
         {
             printDocument.BeginPrint += delegate { nextRow = 0; };
-            printDocument.PrintPage += printPage;
+            printDocument.PrintPage += delegate(object sender, PrintPageEventArgs e)
+            {
+                // Mono's printing places text in points whatever the page unit (1/100 inch), and
+                // sizes it at 96 to the inch: draw in points, with fonts at 72/96 of their size.
+                // It also keeps one Graphics, transform and all, from page to page.
+                e.Graphics.ResetTransform();
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                printPage(e, 72f / 100, 72f / 96);
+            };
         }
 
         public void Print()
         {
             PrintDialog dialog = new PrintDialog();
             dialog.Document = printDocument;
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            // Mono turns Landscape pages once more from the second page on; a turned paper
+            // prints every page right.
+            PageSettings page = printDocument.DefaultPageSettings;
+            PaperSize paper = page.PaperSize;
+            bool landscape = page.Landscape;
+            if (landscape)
+            {
+                page.Landscape = false;
+                page.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+            }
+            try
+            {
                 printDocument.Print();
+            }
+            finally
+            {
+                page.PaperSize = paper;
+                page.Landscape = landscape;
+            }
         }
 
         /// <summary>
@@ -53,7 +80,7 @@ namespace PrintableListView
                 {
                     g.Clear(Color.White);
                     PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
-                    printPage(this, e);
+                    printPage(e, 1, 1);
                     more = e.HasMorePages;
                 }
                 PictureBox picture = new PictureBox();
@@ -71,24 +98,31 @@ namespace PrintableListView
             dialog.ShowDialog(this);
         }
 
-        private void printPage(object sender, PrintPageEventArgs e)
+        /// <summary>
+        /// Draws one page; unit is the drawing units in 1/100 inch, fontScale the size of the
+        /// fonts drawn to their own.
+        /// </summary>
+        private void printPage(PrintPageEventArgs e, float unit, float fontScale)
         {
             Rectangle bounds = e.MarginBounds;
             int width = 0;
             foreach (ColumnHeader column in Columns)
                 width += column.Width;
             float scale = FitToPage && width > 0 ? (float)bounds.Width / width : 1f;
-            e.Graphics.TranslateTransform(bounds.Left, bounds.Top);
+            e.Graphics.TranslateTransform(bounds.Left * unit, bounds.Top * unit);
             e.Graphics.ScaleTransform(scale, scale);
 
-            float rowHeight = Font.GetHeight(e.Graphics) + 4;
+            float rowHeight = Font.GetHeight(e.Graphics) + 4 * unit;
             float y = 0;
-            using (Font bold = new Font(Font, FontStyle.Bold))
-                printRow(e.Graphics, bold, null, ref y, rowHeight);
-            while (nextRow < Items.Count && (y + rowHeight) * scale <= bounds.Height)
+            using (Font font = new Font(Font.FontFamily, Font.SizeInPoints * fontScale, Font.Style))
+            using (Font bold = new Font(font, FontStyle.Bold))
             {
-                printRow(e.Graphics, Font, Items[nextRow], ref y, rowHeight);
-                nextRow++;
+                printRow(e.Graphics, bold, null, ref y, rowHeight, unit);
+                while (nextRow < Items.Count && (y + rowHeight) * scale <= bounds.Height * unit)
+                {
+                    printRow(e.Graphics, font, Items[nextRow], ref y, rowHeight, unit);
+                    nextRow++;
+                }
             }
             e.HasMorePages = nextRow < Items.Count;
         }
@@ -96,21 +130,22 @@ namespace PrintableListView
         /// <summary>
         /// Prints one line: the column titles when item is null, else the item's cells.
         /// </summary>
-        private void printRow(Graphics g, Font font, ListViewItem item, ref float y, float rowHeight)
+        private void printRow(Graphics g, Font font, ListViewItem item, ref float y, float rowHeight, float unit)
         {
             float x = 0;
             for (int i = 0; i < Columns.Count; i++)
             {
+                float width = Columns[i].Width * unit;
                 string text = item == null ? Columns[i].Text : (i < item.SubItems.Count ? item.SubItems[i].Text : "");
                 StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
                 format.Trimming = StringTrimming.EllipsisCharacter;
                 if (Columns[i].TextAlign == HorizontalAlignment.Right) format.Alignment = StringAlignment.Far;
                 Color color = item == null ? Color.Black : (item.UseItemStyleForSubItems || i >= item.SubItems.Count ? item.ForeColor : item.SubItems[i].ForeColor);
                 using (Brush brush = new SolidBrush(color))
-                    g.DrawString(text, font, brush, new RectangleF(x + 2, y, Columns[i].Width - 4, rowHeight), format);
-                x += Columns[i].Width;
+                    g.DrawString(text, font, brush, new RectangleF(x + 2 * unit, y, width - 4 * unit, rowHeight), format);
+                x += width;
             }
-            g.DrawLine(Pens.Gray, 0, y + rowHeight - 1, x, y + rowHeight - 1);
+            g.DrawLine(Pens.Gray, 0, y + rowHeight - unit, x, y + rowHeight - unit);
             y += rowHeight;
         }
     }
