@@ -795,8 +795,7 @@ namespace ComfyAccounting
             Size = Settings.Default.formSize;
             
             // Opens the configured start view and checks its toolbar button. If the value matches
-            // none of the five names, no child is opened. The handlers that read ActiveMdiChild
-            // need an open child.
+            // none of the five names, no child is opened.
             if(Settings.Default.defaultPage.Equals("Accounts"))
             {
                 getFrm(new Accounts(), "accounts");
@@ -936,7 +935,7 @@ namespace ComfyAccounting
             frm.Tag = tag;
             frm.Show();
             statusStrip.Hide();
-            statusStrip.Visible = true;
+            statusStrip.Visible = statusBarToolStripMenuItem.Checked;
 
             // The config table is refilled on every switch. Row 0's varValue goes into the title,
             // so the table must hold at least one row.
@@ -987,6 +986,7 @@ namespace ComfyAccounting
         /// </summary>
         private void findControls(Control ctrlContainer, int action)
         {
+            if (ctrlContainer == null) return;
             foreach (Control ctrl in ctrlContainer.Controls)
             {
                 if (ctrl is PrintableListView.PrintableListView)
@@ -1019,6 +1019,7 @@ namespace ComfyAccounting
         /// </summary>
         private void findPrintableListView(Control ctrlContainer)
         {
+            if (ctrlContainer == null) return;
             foreach (Control ctrl in ctrlContainer.Controls)
             {
                 if (ctrl is PrintableListView.PrintableListView)
@@ -1037,6 +1038,7 @@ namespace ComfyAccounting
         /// </summary>
         private void findButtonForPerformClick(Control ctrlContainer, string controlName) 
         {
+            if (ctrlContainer == null) return;
             foreach (Control ctrl in ctrlContainer.Controls)
             {
                 if (ctrl is System.Windows.Forms.Button)
@@ -1156,6 +1158,7 @@ namespace ComfyAccounting
         /// </summary>
         private void disableSearchButton() 
         {
+            lv = null;
             findPrintableListView(ActiveMdiChild);
             if (lv != null && lv.Items.Count != 0)
             {
@@ -1282,6 +1285,7 @@ namespace ComfyAccounting
         {
             // SearchItem receives the list view through its Tag, which is null if none has been
             // found.
+            lv = null;
             findPrintableListView(ActiveMdiChild);
             SearchItem searchItmFrm = new SearchItem();
             searchItmFrm.Tag = lv;
@@ -1318,19 +1322,23 @@ namespace ComfyAccounting
             // up. Retry ends this form the same way a project switch does.
             if (opsFrm.DialogResult == DialogResult.OK)
             {
-                string oldFrmName = this.ActiveMdiChild.Name;
+                string oldFrmName = this.ActiveMdiChild == null ? null : this.ActiveMdiChild.Name;
                 // setConfig runs before the view is recreated, so the new child is built after RM
                 // and the colors have changed.
                 setConfig();
 
-                // Recreates the current view from its Name. Each child form's Name must equal its
-                // class name in the ComfyAccounting namespace. Otherwise Type.GetType returns null
-                // and CreateInstance throws. The class also needs a parameterless constructor.
-                Type CurrentType = Type.GetType("ComfyAccounting." + oldFrmName);
-                Form activeFrm = (Form)Activator.CreateInstance(CurrentType);
-                // The new child's Tag becomes "activeChildFormName" rather than the view tag that
-                // getFrm got when the view was first opened.
-                getFrm(activeFrm, "activeChildFormName");
+                // Recreates the current view, if one is open, from its Name. Each child form's Name
+                // must equal its class name in the ComfyAccounting namespace. Otherwise
+                // Type.GetType returns null and CreateInstance throws. The class also needs a
+                // parameterless constructor.
+                if (oldFrmName != null)
+                {
+                    Type CurrentType = Type.GetType("ComfyAccounting." + oldFrmName);
+                    Form activeFrm = (Form)Activator.CreateInstance(CurrentType);
+                    // The new child's Tag becomes "activeChildFormName" rather than the view tag
+                    // that getFrm got when the view was first opened.
+                    getFrm(activeFrm, "activeChildFormName");
+                }
                 opsFrm.Dispose();
             }
 
@@ -1341,6 +1349,9 @@ namespace ComfyAccounting
                 Dispose();
                 DialogResult = DialogResult.Retry;
             }
+
+            if (opsFrm.DialogResult == DialogResult.Cancel)
+                opsFrm.Dispose();
         }
 
         private void calculatorToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1408,6 +1419,7 @@ namespace ComfyAccounting
         {
             AboutBox2 aboutBox = new AboutBox2();
             aboutBox.ShowDialog();
+            aboutBox.Dispose();
         }
 
         private void donateToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1452,6 +1464,7 @@ namespace ComfyAccounting
         
         private void toolStripButton6_Click(object sender, EventArgs e)
         {
+            lv = null;
             findPrintableListView(ActiveMdiChild);
             SearchItem searchItmFrm = new SearchItem();
             searchItmFrm.Tag = lv;
@@ -1465,12 +1478,14 @@ namespace ComfyAccounting
 
         /// <summary>
         /// The help index is opened at the localized name of the current view. It is shown only
-        /// when the child's Name is one of these five.
+        /// when a child is open and its Name is one of these five.
         /// </summary>
         private void toolStripButton0_Click(object sender, EventArgs e)
         {
             string helpPath = Application.StartupPath + "\\comfyAccounting.chm";
             HelpNavigator navigator = HelpNavigator.KeywordIndex;
+
+            if (this.ActiveMdiChild == null) return;
 
             if (this.ActiveMdiChild.Name.Equals("Accounts"))
                 Help.ShowHelp(this, helpPath, navigator, RM.GetString("accounts"));

@@ -12,7 +12,7 @@ namespace TwitterGIFT.Example
         static void Main(string[] args)
         {
             string user = args.Length > 0 ? args[0] : "alice";
-            string file = Path.GetFullPath(user + ".db");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, user + ".db");
             bool existed = File.Exists(file);
             new GiftSQLite(user);
             Console.WriteLine((existed ? "Opened " : "Created ") + file);

@@ -40,7 +40,8 @@ namespace TwitterGIFT
         /// </summary>
         ~GiftSQLite()
         {
-            Cmd.Dispose();
+            if (Cmd != null)
+                Cmd.Dispose();
             try
             {
                 Conn.Close();
@@ -53,7 +54,7 @@ namespace TwitterGIFT
         private void ConnectDB()
         {
            Conn = new SQLiteConnection();
-           Conn.ConnectionString = "Data Source=" + username + ".db;New=True;Compress=True;Synchronous=Off";
+           Conn.ConnectionString = "Data Source=" + System.IO.Path.Combine(Application.StartupPath, dbFilename) + ";New=True;Compress=True;Synchronous=Off";
             Conn.Open();
         }
 
@@ -94,18 +95,24 @@ namespace TwitterGIFT
             // Embedded double quotes are doubled so the name stays one quoted identifier: a"b
             // becomes "a""b". Table "acc" gives SELECT count("id_acc") FROM "acc".
             String quotedName = tablename.Replace("\"", "\"\"");
-            SQLiteDataReader reader = ExecuteQuerySQL("SELECT count(\"id_" + quotedName + "\") FROM \"" + quotedName + "\"",cmd);
             int count = 0;
-            // count() skips NULL ids, so rows with a NULL id are not counted. Without a row the
-            // result stays 0.
-            if (reader.HasRows)
+            try
             {
-                reader.Read();
-                 count = reader.GetInt32(0);
+                SQLiteDataReader reader = ExecuteQuerySQL("SELECT count(\"id_" + quotedName + "\") FROM \"" + quotedName + "\"",cmd);
+                // count() skips NULL ids, so rows with a NULL id are not counted. Without a row the
+                // result stays 0.
+                if (reader.HasRows)
+                {
+                    reader.Read();
+                     count = reader.GetInt32(0);
                  
+                }
+                reader.Close();
             }
-            reader.Close();
-            cmd.Dispose();
+            finally
+            {
+                cmd.Dispose();
+            }
             return count;
         }
 
@@ -113,15 +120,21 @@ namespace TwitterGIFT
         {
 
             SQLiteCommand cmd = CreateCMD();
-            SQLiteDataReader reader = ExecuteQuerySQL("SELECT * FROM tablename",cmd);
-            if (reader.HasRows)
-                while (reader.Read())
-                {
-                    int field1 = reader.GetInt32(0);
+            try
+            {
+                SQLiteDataReader reader = ExecuteQuerySQL("SELECT * FROM tablename",cmd);
+                if (reader.HasRows)
+                    while (reader.Read())
+                    {
+                        int field1 = reader.GetInt32(0);
                     
-                }
-            reader.Close();
-            disposeCMD(cmd);
+                    }
+                reader.Close();
+            }
+            finally
+            {
+                disposeCMD(cmd);
+            }
         }
 
 

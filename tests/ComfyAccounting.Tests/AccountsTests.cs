@@ -90,6 +90,14 @@ namespace ComfyAccounting.Tests
             Assert.Equal(new[] { "City Bank -> Current", "Wallet", "Food -> Groceries" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.Equal("5.00", list.Items[1].SubItems[1].Text);
             Assert.Equal(System.Drawing.Color.Red, list.Items[1].SubItems[1].BackColor);
+            Assert.False(list.Items[1].UseItemStyleForSubItems);
+            list.Items.Clear();
+            tools.getAaccountItems2(list, "accTypeId = 4", false);
+            Assert.False(list.Items[0].UseItemStyleForSubItems);
+
+            // The Ledger's list takes the filter it is given.
+            tools.displayAccountsList2(list, "accTypeId = 4");
+            Assert.Equal(new[] { "Wallet" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
         }
     }
 }

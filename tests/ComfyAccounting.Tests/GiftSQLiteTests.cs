@@ -9,12 +9,12 @@ namespace ComfyAccounting.Tests
     public class GiftSQLiteTests
     {
         /// <summary>
-        /// Runs the example from a folder of its own, as the README runs it.
+        /// Runs the example of the given folder from the working folder.
         /// </summary>
-        private static string runExample(string folder)
+        private static string runExample(string folder, string workingFolder)
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", "TwitterGIFT.Example.exe bob");
-            start.WorkingDirectory = folder;
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "TwitterGIFT.Example.exe") + "\" bob");
+            start.WorkingDirectory = workingFolder;
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -36,8 +36,11 @@ namespace ComfyAccounting.Tests
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(folder, file));
             string db = Path.Combine(folder, "bob.db");
 
-            Assert.Equal("Created " + db, runExample(folder));
-            Assert.Equal("Opened " + db, runExample(folder));
+            // The file beside the program is used, whichever folder it is started from.
+            string elsewhere = Path.Combine(folder, "elsewhere");
+            Directory.CreateDirectory(elsewhere);
+            Assert.Equal("Created " + db, runExample(folder, elsewhere));
+            Assert.Equal("Opened " + db, runExample(folder, folder));
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + db))
             {
                 connection.Open();

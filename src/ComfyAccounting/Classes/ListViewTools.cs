@@ -223,7 +223,7 @@ namespace ComfyAccounting.Classes
                         item = new ListViewItem();
                         item.Text = rw["accName"].ToString();
                         if (rw["accOpenBalance"] != DBNull.Value)  
-                            if (Convert.ToDecimal(rw["accOpenBalance"]) < 0) item.SubItems.Add(admin.setCurrencyFormat(Math.Abs(Convert.ToDecimal(rw["accOpenBalance"])))).BackColor = Color.Red;
+                            if (Convert.ToDecimal(rw["accOpenBalance"]) < 0) { item.SubItems.Add(admin.setCurrencyFormat(Math.Abs(Convert.ToDecimal(rw["accOpenBalance"])))).BackColor = Color.Red; item.UseItemStyleForSubItems = false; }
                             else  item.SubItems.Add(admin.setCurrencyFormat(Convert.ToDecimal(rw["accOpenBalance"])));
                         item.Tag = rw;
                         LV.Items.Add(item);
@@ -267,7 +267,7 @@ namespace ComfyAccounting.Classes
                     item = new ListViewItem();
                     item.Text = rw["accName"].ToString();
                     if (rw["accOpenBalance"] != DBNull.Value)
-                        if (Convert.ToDecimal(rw["accOpenBalance"]) < 0) item.SubItems.Add(admin.setCurrencyFormat(Math.Abs(Convert.ToDecimal(rw["accOpenBalance"])))).BackColor = Color.Red;
+                        if (Convert.ToDecimal(rw["accOpenBalance"]) < 0) { item.SubItems.Add(admin.setCurrencyFormat(Math.Abs(Convert.ToDecimal(rw["accOpenBalance"])))).BackColor = Color.Red; item.UseItemStyleForSubItems = false; }
                         else item.SubItems.Add(admin.setCurrencyFormat(Convert.ToDecimal(rw["accOpenBalance"])));
                     item.Tag = rw;
                     LV.Items.Add(item);
@@ -283,8 +283,7 @@ namespace ComfyAccounting.Classes
 
             LV.Columns.Add("Name", 250, HorizontalAlignment.Left);
             LV.Columns.Add("Openening balance", 80, HorizontalAlignment.Right);
-            // An empty filter makes Select return every account row.
-            getAaccountItems("", LV);
+            getAaccountItems(query, LV);
         }
     }
 }
