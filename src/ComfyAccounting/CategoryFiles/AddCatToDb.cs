@@ -15,7 +15,7 @@ namespace ComfyAccounting.CategoryFiles
 	        {	// this fills the datatable, not database- later on I use dataadapter to add it into sql database 
                 using (StreamReader sr = new StreamReader(filePath))
                 {
-                    string n;
+                    string line;
                     // i only advances when a row is added, so IDs stay consecutive (1, 2, 3...)
                     // even across blank lines.
                     int i = 1;
@@ -26,20 +26,20 @@ namespace ComfyAccounting.CategoryFiles
                     int colonIndex = 0;
                     DataRow newRow;
 
-                    while ((n = sr.ReadLine()) != null)
+                    while ((line = sr.ReadLine()) != null)
                     {
-                        if (n.Equals("") == false)
+                        if (line.Equals("") == false)
                         {
                             // checks for colon in string
-                            if (n.Contains(":") == true)
+                            if (line.Contains(":") == true)
                             {
                                 // Only the first colon splits the line, so text after a later
                                 // colon stays in the name.
-                                colonIndex = n.IndexOf(":");
+                                colonIndex = line.IndexOf(":");
                                 newRow = dt.NewRow();
                                 newRow[0] = i;
                                 //removes colon and whitespace at beginning of string
-                                newRow[1] = n.Substring(colonIndex + 1).Trim();
+                                newRow[1] = line.Substring(colonIndex + 1).Trim();
                                 // A subcategory before any main category gets parent 0, the same
                                 // value main categories use.
                                 newRow[3] = mainCategory;
@@ -55,7 +55,7 @@ namespace ComfyAccounting.CategoryFiles
                                 newRow = dt.NewRow();
                                 newRow[0] = i;
                                 //removes whitespace at beginning of string
-                                newRow[1] = n.Trim();
+                                newRow[1] = line.Trim();
                                 newRow[3] = 0;
                                 if (j < 170) newRow[6] = 7;
                                 else newRow[6] = 9; // if j is next payroll year, no parent ID so 0

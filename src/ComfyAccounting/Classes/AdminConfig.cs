@@ -61,11 +61,9 @@ namespace ComfyAccounting.Classes
 
         private string getCurrencyFormat()
         {
-            string result = null;
-
             // Builds a pattern such as "0,00" for decimalPoint "," and decimalDigit 2. With 0
             // digits it is just "0", and a count above 6 keeps the bare "0" plus the separator.
-            result = "0" + decimalPoint;
+            string result = "0" + decimalPoint;
             if (decimalDigit.Equals(0)) result = "0";
             if (decimalDigit.Equals(1)) result += "0";
             if (decimalDigit.Equals(2)) result += "00";
@@ -126,8 +124,7 @@ namespace ComfyAccounting.Classes
 
             try
             {
-                decimal ret = decimal.Parse(value, provider);
-                return ret;
+                return decimal.Parse(value, provider);
             }
             catch (FormatException)
             {
@@ -160,12 +157,10 @@ namespace ComfyAccounting.Classes
         /// <param name="lv">Target list view</param>
         public void setRowsColorListView(ListView lv)
         {
-            Color c_1 = backColor1, c_2 = backColor2;
-
             foreach (ListViewItem lvi in lv.Items)
             {
-                if (lvi.Index % 2 == 0) lvi.BackColor = c_1;
-                else lvi.BackColor = c_2;
+                if (lvi.Index % 2 == 0) lvi.BackColor = backColor1;
+                else lvi.BackColor = backColor2;
 
                 // When sub-items keep their own style, the row colour does not show through, so
                 // each one is painted separately.
@@ -174,12 +169,12 @@ namespace ComfyAccounting.Classes
                     if(lvi.Index%2==0)
                         for (int i = 0; i < lvi.SubItems.Count; i++)
                         {
-                            lvi.SubItems[i].BackColor = c_1;
+                            lvi.SubItems[i].BackColor = backColor1;
                         }
                     else
                         for (int i = 0; i < lvi.SubItems.Count; i++)
                         {
-                            lvi.SubItems[i].BackColor = c_2;
+                            lvi.SubItems[i].BackColor = backColor2;
                         }
                 }
             }
